@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+
+namespace IxsaRo.CodeManager
+{
+    /// <summary>
+    /// This is the base library version response. Its uv_info list includes one entry for current
+    /// usage.
+    /// </summary>
+    public class WeappSupportVersionModel
+    {
+        private int _errcode = 0;                                               // 错误编码
+        private string _errmsg = string.Empty;                                  // 错误码原来信息
+        private string _now_version = string.Empty;                             // 基础库最低支持的版本
+        private List<WeappSupportVersionItemModel> _uv_info = new List<WeappSupportVersionItemModel>();  // 设置最低版本后，用户的访问情况，注意，内有一条数据是当前访问情况，故获取后需去除version为空的这条数据
+
+        public int errcode
+        {
+            get { return _errcode; }
+            set { _errcode = value; }
+        }
+
+        public string errmsg
+        {
+            get { return _errmsg; }
+            set { _errmsg = value; }
+        }
+        /// <summary>
+        /// 基础库最低支持的版本
+        /// </summary>
+        public string now_version
+        {
+            get { return _now_version; }
+            set { _now_version = value; }
+        }
+        /// <summary>
+        /// 设置最低版本后，用户的访问情况，注意，内有一条数据是当前访问情况，故获取后需去除version为空的这条数据
+        /// </summary>
+        public List<WeappSupportVersionItemModel> uv_info
+        {
+            // Callers drop the entry whose version is empty before using the rest per version.
+            get { return _uv_info; }
+            set { _uv_info = value; }
+        }
+    }
+}

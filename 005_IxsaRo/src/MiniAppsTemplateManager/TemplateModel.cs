@@ -1,0 +1,91 @@
+using System;
+
+namespace IxsaRo.MiniAppsTemplateManager
+{
+    /// <summary>
+    /// This class represents one code template. Setting create_time recomputes CreateTime.
+    /// </summary>
+    public class TemplateModel
+    {
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        private long _create_time = 0;
+        /// <summary>
+        /// 开发者自定义版本号
+        /// </summary>
+        private string _user_version = string.Empty;
+        /// <summary>
+        /// 开发者自定义版本描述
+        /// </summary>
+        private string _user_desc = string.Empty;
+        /// <summary>
+        /// 模板编号
+        /// </summary>
+        private int _template_id = 0;
+        /// <summary>
+        /// 返回详细时间
+        /// </summary>
+        private DateTime createTime = DateTime.Now;
+
+        /// <summary>
+        /// 通过此方法重写转修改创建时间时，修改创建详细时间
+        /// 此字段在字段转化时不能使用
+        /// </summary>
+        public long create_time
+        {
+            get { return _create_time; }
+            set
+            {
+                _create_time = value;
+                // CreateTime follows the last create_time that was set.
+                createTime = ConvertLongToDateTime(_create_time);
+            }
+        }
+
+        public string user_version
+        {
+            get { return _user_version; }
+            set { _user_version = value; }
+        }
+
+        public string user_desc
+        {
+            get { return _user_desc; }
+            set { _user_desc = value; }
+        }
+
+        public int template_id
+        {
+            get { return _template_id; }
+            set { _template_id = value; }
+        }
+
+
+        /// <summary>
+        /// 创建时间对象
+        /// 对创建时间进行格式化处理
+        /// </summary>
+        public DateTime CreateTime
+        {
+            get { return createTime; }
+            set { createTime = value; }
+        }
+
+        /// <summary>
+        /// 转换时间格式
+        /// </summary>
+        /// <param name="d"></param>
+        /// <returns></returns>
+        private static DateTime ConvertLongToDateTime(long d)
+        {
+            // The epoch is taken in the local zone, and the offset is added to it.
+            DateTime d1 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            // The "0000" suffix scales milliseconds to ticks, so 1 ms becomes 10,000 ticks.
+            long lTime = long.Parse(d + "0000");
+            TimeSpan toNow = new TimeSpan(lTime);
+            DateTime dt = d1.Add(toNow);
+            return dt;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using EF.Connect.Modules;
+using EF_Connect_Model.Handler;
+
+namespace EF_Connect_Controller.Professional
+{
+    /// <summary>
+    /// All four actions are empty stubs with no data access yet.
+    /// </summary>
+    public class MiniappsTemplateMenusController : TopController
+    {
+        /// <summary>
+        /// The base TopController keeps this context as _context.
+        /// </summary>
+        public MiniappsTemplateMenusController(brilavik_applet_wechat_managerEntities context):base(context)
+        {
+        }
+
+        [HttpPost("")]
+        public void Post()
+        {
+            // The empty catch swallows every exception, so a failure would still return success.
+            try
+            {
+                //新添加的小程序模板区分模块
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                // Disposal in finally runs on every exit path, and the context is unusable after
+                // the action.
+                _context.Dispose();
+            }
+        }
+
+        [HttpGet("")]
+        public void Get()
+        {
+            try
+            {
+                //新添加的小程序模板区分模块               
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                _context.Dispose();
+            }
+        }
+
+        [HttpPut("")]
+        public void Put()
+        {
+            try
+            {
+                //新添加的小程序模板区分模块
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                _context.Dispose();
+            }
+        }
+
+        [HttpDelete("")]
+        public void Delete()
+        {
+            try
+            {
+                //新添加的小程序模板区分模块
+            }
+            catch (Exception)
+            {
+
+            }
+            finally
+            {
+                _context.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using EF;
+using EF_Connect_Controller.Professional;
+
+namespace Test
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            CommonCityController CommonCityController = new CommonCityController(null);
+            // Arguments run country code, then province, then the city to add.
+            CommonCityController.InsertByEnShortCountry("CN", "jiangxi", "ganzhou");
+        }
+    }
+}
