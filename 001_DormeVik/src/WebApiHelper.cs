@@ -132,7 +132,7 @@ namespace DormeVik
             var client = new RestClient(baseUrl);
             client.Encoding = Encoding.UTF8;
             //创建request对象
-            RestRequest request = new RestRequest(url, method);
+            RestRequest request = new RestRequest(url, (Method)method);
             // The same ContentType is also the body parameter's name below, which RestSharp uses
             // as the body's content type.
             request.AddHeader("Content-Type", ContentType);
@@ -155,7 +155,7 @@ namespace DormeVik
             var client = new RestClient(baseUrl);
             client.Encoding = Encoding.UTF8;
             //创建request对象
-            var request = new RestRequest(url, method);
+            var request = new RestRequest(url, (Method)method);
             request.AddHeader("Content-Type", ContentType);
 
             //如果参数不为空
@@ -175,7 +175,7 @@ namespace DormeVik
             var client = new RestClient(baseUrl);
             client.Encoding = Encoding.UTF8;
             //创建request对象
-            var request = new RestRequest(url, method);
+            var request = new RestRequest(url, (Method)method);
             request.AddHeader("Content-Type", ContentType);
 
             //如果参数不为空

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Mvc;
 using System;
 using EF.Connect.Modules;
 using EF.Connect;
-using EF.Connect.Modules.Entity;
 using Z.EntityFramework.Extensions;
 
 

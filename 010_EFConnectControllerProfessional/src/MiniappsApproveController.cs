@@ -14,7 +14,7 @@ namespace EF_Connect_Controller.Professional
         /// Placeholder controller for review state: every action has an empty body and only
         /// disposes the injected context.
         /// </summary>
-        public MiniappsApproveController(BrilaVik_Applet_WeChat_ManagerEntities context) : base(context)
+        public MiniappsApproveController(brilavik_applet_wechat_managerEntities context) : base(context)
         {
         }
 

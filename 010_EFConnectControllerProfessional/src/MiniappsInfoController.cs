@@ -14,7 +14,7 @@ namespace EF_Connect_Controller.Professional
         /// Placeholder controller for program info: every action has an empty body and only
         /// disposes the injected context.
         /// </summary>
-        public MiniappsInfoController(BrilaVik_Applet_WeChat_ManagerEntities context) : base(context)
+        public MiniappsInfoController(brilavik_applet_wechat_managerEntities context) : base(context)
         {
         }
 

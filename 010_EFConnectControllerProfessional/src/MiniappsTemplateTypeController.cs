@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using EF.Connect.Modules;
 using EF_Connect_Model;
-using EF_Connect_Model.Handler;
 using System.Linq.Expressions;
 using EF_Connect_Model.Professional.MiniAppTemplate;
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using EF.Connect.Modules;
-using EF_Connect_Model.Handler;
 
 namespace EF_Connect_Controller.Professional
 {

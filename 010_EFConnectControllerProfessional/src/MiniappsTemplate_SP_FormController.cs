@@ -1,11 +1,8 @@
 using EF.Connect.Models;
 using EF.Connect.Modules;
-using EF_Connect_Common.CommonUtil;
 using EF_Connect_Controller.Professional;
 using EF_Connect_Model;
-using EF_Connect_Model.Professional.MenuPage;
 using EF_Connect_Model.Professional.SinglePage;
-using EntityFramework.Extensions;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Linq.Expressions;

@@ -7,6 +7,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Linq;
+using Z.EntityFramework.Extensions;
 using EF_Connect_Model.Professional;
 using EF_Connect_Model.Professional.Login;
 

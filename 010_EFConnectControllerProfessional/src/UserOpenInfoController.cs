@@ -97,7 +97,7 @@ namespace EF_Connect_Controller.Professional
             };
             if (addrId> 0)
             {
-                insertModel.AddressId = addrId;
+                insertModel.CityId = addrId;
             }
            
 
@@ -111,7 +111,7 @@ namespace EF_Connect_Controller.Professional
             int result;
             try
             {
-                result = _context.BrilaVik_UserOpenInfoAddressTableSet.Where(addr => addr.Country == country && addr.Province == province && addr.City == city)
+                result = _context.BrilaVik_CommonCityTableSet.Where(addr => addr.BrilaVik_CommonProvinceTable.BrilaVik_CommonCountryTable.CountryEnShort == country && addr.BrilaVik_CommonProvinceTable.ProvinceName == province && addr.CityName == city)
                     .Select(addr => addr.ID).SingleOrDefault();
             }
             catch (Exception e)

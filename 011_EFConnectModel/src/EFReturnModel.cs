@@ -1,3 +1,4 @@
+using DormeVik.EFModel;
 using EF_Connect_Model.Professional.Common;
 
 namespace EF_Connect_Model

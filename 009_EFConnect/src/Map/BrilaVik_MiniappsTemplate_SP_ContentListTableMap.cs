@@ -27,6 +27,14 @@ namespace EF.Connect.Map
 
             builder.Property(e => e.AppsTemplateId);
 
+            builder.Property(e => e.DivSort);
+
+            builder.Property(e => e.ExtInfo);
+
+            builder.Property(e => e.ModuleId);
+
+            builder.Property(e => e.ModuleType);
+
             // A row-version column gives optimistic concurrency: an update made from a stale copy
             // throws a concurrency exception instead of overwriting.
             builder.Property(e => e.RowVersion).IsRowVersion();

@@ -37,6 +37,10 @@ namespace EF.Connect.Map
                 .HasMaxLength(32)
                 .IsUnicode(false);
 
+            builder.Property(e => e.Content);
+
+            builder.Property(e => e.RadioName);
+
             builder.Property(e => e.Sort);
 
             builder.Property(e => e.FormId);

@@ -28,6 +28,12 @@ namespace EF.Connect.Map
 
             builder.Property(e => e.ContentListId);
 
+            builder.Property(e => e.FormId);
+
+            builder.Property(e => e.ModuleId);
+
+            builder.Property(e => e.ModuleType);
+
             // Each form belongs to one content list through ContentListId, and Sort orders it
             // among that list's items.
             builder.HasOne(d => d.BrilaVik_MiniappsTemplate_SP_ContentListTable)

@@ -28,6 +28,8 @@ namespace EF.Connect.Map
                 .HasMaxLength(32)
                 .IsUnicode(false);
 
+            builder.Property(e => e.Name);
+
             builder.Property(e => e.Sort);
 
             builder.Property(e => e.FormId);

@@ -29,6 +29,8 @@ namespace EF.Connect.Map
                 .HasMaxLength(16)
                 .IsUnicode(false);
 
+            builder.Property(e => e.Name);
+
             builder.Property(e => e.Sort);
 
             builder.Property(e => e.ContentListId);

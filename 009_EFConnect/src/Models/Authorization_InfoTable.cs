@@ -9,8 +9,10 @@ namespace EF.Connect.Models
         {
             // Starts empty rather than null, so adding functions before the first save works.
             this.Authorization_FunctionInfoTableSet = new HashSet<Authorization_FunctionInfoTable>();
+            this.BrilaVik_AuthorizationMinisappsInfoTableSet = new HashSet<BrilaVik_AuthorizationMinisappsInfoTable>();
         }
         public virtual ICollection<Authorization_FunctionInfoTable> Authorization_FunctionInfoTableSet { get; set; }
+        public virtual ICollection<BrilaVik_AuthorizationMinisappsInfoTable> BrilaVik_AuthorizationMinisappsInfoTableSet { get; set; }
 
         /// <summary>
         /// String key, unlike the Guid and int keys used elsewhere in the model.

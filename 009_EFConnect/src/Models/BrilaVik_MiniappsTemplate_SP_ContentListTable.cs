@@ -35,6 +35,10 @@ namespace EF.Connect.Models {
         public System.Guid ID { get; set; }
         public string Appid { get; set; }
         public Nullable<System.Guid> AppsTemplateId { get; set; }
+        public Nullable<int> DivSort { get; set; }
+        public string ExtInfo { get; set; }
+        public Nullable<System.Guid> ModuleId { get; set; }
+        public int ModuleType { get; set; }
         public byte[] RowVersion { get; set; }
         /// <summary>
         /// Soft delete applies only to this root. The child blocks have no flag of their own.

@@ -16,6 +16,8 @@ namespace EF.Connect.Models {
         public string Text { get; set; }
         public string ChooseRadio { get; set; }
         public string RadioContent { get; set; }
+        public string Content { get; set; }
+        public string RadioName { get; set; }
         public Nullable<int> Sort { get; set; }
         /// <summary>
         /// Foreign key to the owning form, which also orders its options by Sort.

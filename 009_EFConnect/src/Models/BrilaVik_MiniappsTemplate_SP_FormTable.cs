@@ -22,6 +22,9 @@ namespace EF.Connect.Models {
         /// </summary>
         public Nullable<int> Sort { get; set; }
         public Nullable<System.Guid> ContentListId { get; set; }
+        public Nullable<System.Guid> FormId { get; set; }
+        public Nullable<System.Guid> ModuleId { get; set; }
+        public int ModuleType { get; set; }
     
     }
 }

@@ -14,6 +14,7 @@ namespace EF.Connect.Models {
     
         public System.Guid ID { get; set; }
         public string Text { get; set; }
+        public string Name { get; set; }
         public Nullable<int> Sort { get; set; }
         public Nullable<System.Guid> FormId { get; set; }
     }

@@ -14,6 +14,7 @@ namespace EF.Connect.Models {
 
         public System.Guid ID { get; set; }
         public string Phone { get; set; }
+        public string Name { get; set; }
         public Nullable<int> Sort { get; set; }
         public Nullable<System.Guid> ContentListId { get; set; }
     }

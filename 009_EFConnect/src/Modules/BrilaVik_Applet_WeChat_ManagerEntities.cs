@@ -1,6 +1,10 @@
 using EF.Connect.Models;
 using Microsoft.EntityFrameworkCore;
 using EF.Connect.Map;
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace EF.Connect.Modules
 {
@@ -9,14 +13,14 @@ namespace EF.Connect.Modules
     /// class applied in OnModelCreating. A new table needs both: with only the DbSet, EF Core maps
     /// it by convention alone, so names, keys and column types may not match the database.
     /// </summary>
-    public class BrilaVik_Applet_WeChat_ManagerEntities : DbContext
+    public class brilavik_applet_wechat_managerEntities : DbContext
     {
         /// <summary>
         /// Takes the options in their generic form so the dependency injection container can tell
         /// them apart from options registered for any other context. The database provider and
         /// connection string come only from these options.
         /// </summary>
-        public BrilaVik_Applet_WeChat_ManagerEntities(DbContextOptions<BrilaVik_Applet_WeChat_ManagerEntities> options)
+        public brilavik_applet_wechat_managerEntities(DbContextOptions<brilavik_applet_wechat_managerEntities> options)
             : base(options)
         { }
         /// <summary>
@@ -117,6 +121,14 @@ namespace EF.Connect.Modules
         public virtual DbSet<BrilaVik_UserOpenInfoTable> BrilaVik_UserOpenInfoTableSet { get; set; }
         public virtual DbSet<BrilaVik_UserOpenTokenTable> BrilaVik_UserOpenTokenTableSet { get; set; }
         public virtual DbSet<BrilaVik_WeekDaysTable> BrilaVik_WeekDaysTableSet { get; set; }
+        public virtual DbSet<BrilaVik_AuthorizationMinisappsInfoTable> BrilaVik_AuthorizationMinisappsInfoTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_FormContentTable> BrilaVik_MiniappsTemplate_SP_FormContentTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_FormHeaderTable> BrilaVik_MiniappsTemplate_SP_FormHeaderTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_FormDateTimeTable> BrilaVik_MiniappsTemplate_SP_FormDateTimeTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_FormFigureTable> BrilaVik_MiniappsTemplate_SP_FormFigureTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_ModuleTypeTable> BrilaVik_MiniappsTemplate_SP_ModuleTypeTableSet { get; set; }
+        public virtual DbSet<BrilaVik_MiniappsTemplate_SP_FormModuleTypeTable> BrilaVik_MiniappsTemplate_SP_FormModuleTypeTableSet { get; set; }
+        public virtual DbSet<BrilaVik_UserOpenInfoAddressTable> BrilaVik_UserOpenInfoAddressTableSet { get; set; }
 
 	    /// <summary>
 	    /// EF Core builds the model once per context type and caches it for the life of the
@@ -219,6 +231,22 @@ namespace EF.Connect.Modules
 		    modelBuilder.ApplyConfiguration(new BrilaVik_UserOpenInfoTableMap());
 		    modelBuilder.ApplyConfiguration(new BrilaVik_UserOpenTokenTableMap());
 		    modelBuilder.ApplyConfiguration(new BrilaVik_WeekDaysTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_AuthorizationMinisappsInfoTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_FormContentTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_FormHeaderTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_FormDateTimeTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_FormFigureTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_ModuleTypeTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_MiniappsTemplate_SP_FormModuleTypeTableMap());
+		    modelBuilder.ApplyConfiguration(new BrilaVik_UserOpenInfoAddressTableMap());
+		    // PostgreSQL keeps 63 bytes of a name, and several mapped foreign-key names are longer and
+		    // share their first 63: each long name is cut and ends with a hash of the whole name.
+		    foreach (var foreignKey in modelBuilder.Model.GetEntityTypes().SelectMany(entity => entity.GetForeignKeys()))
+		    {
+		        string name = foreignKey.GetConstraintName();
+		        if (name != null && name.Length > 63)
+		            foreignKey.SetConstraintName(name.Substring(0, 54) + "_" + Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(name))).Substring(0, 8));
+		    }
 		}
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using EF.Connect.Models;
 using EF.Connect.Modules;
+using DormeVik;
 using EF_Connect_Common;
 using EF_Connect_Model;
 using EF_Connect_Model.WxCommunicaion.AuthorizerMiniApps;
@@ -20,7 +21,7 @@ namespace EF_Connect_Controller
         /// The context is injected per controller instance and every action disposes it in its
         /// finally block, so each instance serves only one action call.
         /// </summary>
-        public BrilaVik_AuthorizerMiniAppsController(BrilaVik_Applet_WeChat_ManagerEntities context) : base(context)
+        public BrilaVik_AuthorizerMiniAppsController(brilavik_applet_wechat_managerEntities context) : base(context)
         {
         }
 

@@ -3,6 +3,7 @@ using System;
 using EF.Connect.Modules;
 using System.Linq.Expressions;
 using EF_Connect_Model;
+using CodeModel = DormeVik.EFModel.CodeModel;
 using Microsoft.EntityFrameworkCore;
 
 namespace EF_Connect_Controller

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using EF_Connect_Model.Professional.SinglePage;
 using EF.Connect.Models;
-using EF.Connect.Queries;
 using EF_Connect_Common;
 using EF.Connect.Modules;
 using Z.EntityFramework.Extensions;

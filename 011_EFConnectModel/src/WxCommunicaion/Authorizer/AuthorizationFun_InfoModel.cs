@@ -1,3 +1,4 @@
+using IxsaRo.Authorizer;
 namespace EF_Connect_Model.WxCommunicaion.Authorizer
 {
     /// <summary>

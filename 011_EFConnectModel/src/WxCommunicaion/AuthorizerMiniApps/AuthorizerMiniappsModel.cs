@@ -14,6 +14,10 @@ namespace EF_Connect_Model.WxCommunicaion.AuthorizerMiniApps
         /// </summary>
 
         public AuthorizerMiniapps_InfoModel authorizer_info { get => _authorizer_info; set => _authorizer_info = value; }
+        /// <summary>
+        /// 授权信息
+        /// </summary>
+        public AuthorizerMiniappsAuthInfoModel authorization_info { get; set; }
     }
 
 }
