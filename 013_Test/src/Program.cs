@@ -7,7 +7,7 @@ namespace Test
     {
         static void Main(string[] args)
         {
-            CommonCityController CommonCityController = new CommonCityController(null);
+            CommonCityController CommonCityController = new CommonCityController(EF_Connect_Controller.Program.CreateContext());
             // Arguments run country code, then province, then the city to add.
             CommonCityController.InsertByEnShortCountry("CN", "jiangxi", "ganzhou");
         }
