@@ -32,7 +32,7 @@ INSERT INTO "Authorization_FunctionTable" ("ID", "FunctionName") VALUES
   (26, '微信电子发票权限');
 INSERT INTO "BrilaVik_MiniappsTemplate_SP_ModuleTypeTable" ("ID", "Name") VALUES (1, 'BackMusic'), (2, 'Carousel'), (3, 'Form'), (4, 'Image'), (5, 'Map'), (6, 'Phone'), (7, 'RichText'), (8, 'Video');
 INSERT INTO "BrilaVik_MiniappsTemplate_SP_FormModuleTypeTable" ("ID", "Name") VALUES (1, 'Radio'), (2, 'Figure'), (3, 'DateTime'), (4, 'Text');
-INSERT INTO "BrilaVik_MiniappsTemplateTypeTable" ("ID", "TemplateId", "TemplateName", "TemplateRemark", "IsStart") VALUES (1, 1, '单页', '单页展示', TRUE), (2, 2, '企业展示', '企业官网', TRUE), (3, 3, '餐饮', '餐厅点餐', TRUE), (4, 4, '同城信息', '同城信息发布', FALSE);
+INSERT INTO "BrilaVik_MiniappsTemplateTypeTable" ("ID", "TemplateId", "TemplateName", "TemplateRemark", "IsStart") VALUES (1, 0, '单页', '单页展示', TRUE), (2, 1, '企业展示', '企业官网', TRUE), (3, 2, '餐饮', '餐厅点餐', TRUE), (4, 3, '同城信息', '同城信息发布', FALSE);
 INSERT INTO "BrilaVik_CommonCountryTable" ("ID", "CountryName", "CountryEnName", "CountryEnShort") VALUES (1, '中国', 'China', 'CN');
 -- The rows above took explicit ids: move each identity past them.
 SELECT setval(pg_get_serial_sequence('"BrilaVik_LoginStateTable"', 'ID'), (SELECT MAX("ID") FROM "BrilaVik_LoginStateTable"));

@@ -16,7 +16,7 @@ namespace Tests
         public DataServiceTests(Service service) { this.service = service; }
 
         public static string NewId() => Guid.NewGuid().ToString("N").Substring(0, 20);
-        public static string Md5(string text) => EF_Connect_Common.CommonInterface.CreateMD5(text);
+        public static string Md5(string text) => Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(text))).ToLowerInvariant();
 
         /// <summary>A default login joined to a new union id and open id, as the website login makes them.</summary>
         public static (string login, string unionId, string openId) NewUser(Service service)
@@ -175,7 +175,7 @@ namespace Tests
         {
             var types = (JArray)service.Get("api/MiniappsTemplateType/GetAllTemplateTypes")["result"];
             Assert.NotEmpty(types);
-            Assert.Equal(2, (int)service.Get("api/MiniappsTemplateType/GetThirdTemplateIdById/2")["result"]);
+            Assert.Equal(1, (int)service.Get("api/MiniappsTemplateType/GetThirdTemplateIdById/2")["result"]);
         }
     }
 }

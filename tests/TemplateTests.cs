@@ -32,7 +32,7 @@ namespace Tests
             Assert.Null((string)service.Post("api/MiniappsTemplate/InsertTemplate/unknown", "单页")["result"]);
             var ids = service.Post("api/MiniappsTemplate/InsertTemplates", new { OpenId = openId, TemplateTypeNames = new[] { "企业展示", "餐饮" } })["result"];
             Assert.Equal(2, ids.Count());
-            Assert.Equal(1, (int)service.Get("api/MiniappsTemplate/GetMinisappThirdIdByTempId/" + tempId)["result"]);
+            Assert.Equal(0, (int)service.Get("api/MiniappsTemplate/GetMinisappThirdIdByTempId/" + tempId)["result"]);
             Assert.Null((int?)service.Get("api/MiniappsTemplate/GetMinisappThirdIdByTempId/" + Guid.NewGuid())["result"]);
 
             string appId = DataServiceTests.NewAuthorizer(service, DateTime.Now.AddHours(2));

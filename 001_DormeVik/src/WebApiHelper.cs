@@ -15,7 +15,7 @@ namespace DormeVik
         /// Returns null on any failure, so a non-2xx status, an empty body and a thrown exception
         /// look the same to the caller.
         /// </summary>
-        public static string GetData(string baseUrl, string url, EnumSet.WebMethod method, object postData, string ContentType = "application/json; charset=utf-8")
+        public static string GetData(string baseUrl, string url, EnumSet.WebMethod method, object postData = null, string ContentType = "application/json; charset=utf-8")
         {
             try
             {
@@ -65,7 +65,7 @@ namespace DormeVik
         /// <param name="method"></param>
         /// <param name="postJson"></param>
         /// <returns></returns>
-        public static T GetDataFromEF<T>(string baseUrl, string url, EnumSet.WebMethod method, string postJson, string ContentType = "application/json; charset=utf-8")
+        public static T GetDataFromEF<T>(string baseUrl, string url, EnumSet.WebMethod method = EnumSet.WebMethod.GET, string postJson = null, string ContentType = "application/json; charset=utf-8")
         {
             try
             {

@@ -187,7 +187,7 @@ namespace ObreRia
             {
 
                 // Checked first so each country, province and city triple is stored once.
-                bool isExist = configUserInfoOpera.AddressIsExist(country, province, city);
+                bool isExist = configUserInfoOpera.IsExistByCountryEnShort(country, province, city);
                 if (!isExist)
                 {
                     CityModel cityModel = new CityModel
@@ -196,7 +196,7 @@ namespace ObreRia
                         Province = province,
                         City = city
                     };
-                    configUserInfoOpera.AddressInsert(cityModel);
+                    configUserInfoOpera.InsertByEnShortCountry(cityModel);
                 }
             }
         }

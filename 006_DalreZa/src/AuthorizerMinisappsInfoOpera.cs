@@ -1,6 +1,6 @@
 using IxsaRo.AuthorizerMiniApps;
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 namespace DalreZa
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo.AuthorizerMiniApps;
 
 namespace DalreZa
@@ -19,7 +19,7 @@ namespace DalreZa
         {          
             // The model is sent as a JSON body by POST; the result is the service's reply read as
             // bool.
-            bool  data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Insert", WebMethod.Post, JsonHelper.SerializeObject<AuthorizerMiniappsModel>(model), "application/json; charset=utf-8");
+            bool  data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Insert", WebMethod.POST, JsonHelper.SerializeObject<AuthorizerMiniappsModel>(model), "application/json; charset=utf-8");
 
             return data;
         }
@@ -32,7 +32,7 @@ namespace DalreZa
         {
             // appId is appended to the route as is, so the value becomes a path segment of the
             // URL.
-            bool data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Exist/" + appId, WebMethod.Get, null, "application/json; charset=utf-8");
+            bool data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Exist/" + appId, WebMethod.GET, null, "application/json; charset=utf-8");
 
             return data;
         }
@@ -44,7 +44,7 @@ namespace DalreZa
         public bool Update(AuthorizerMiniappsModel model)
         {
             // Uses PUT rather than POST, with the same JSON body shape as Insert.
-            bool data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Update", WebMethod.Put, JsonHelper.SerializeObject<AuthorizerMiniappsModel>(model), "application/json; charset=utf-8");
+            bool data = WebApiHelper.GetDataFromEF<bool>( AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/BrilaVik_AuthorizerMiniApps/Update", WebMethod.PUT, JsonHelper.SerializeObject<AuthorizerMiniappsModel>(model), "application/json; charset=utf-8");
 
             return data;
         }

@@ -1,6 +1,6 @@
 using IxsaRo.Authorizer;
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 namespace DalreZa
 {
     /// <summary>

@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo.Component_Access_Token;
 namespace DalreZa
 {

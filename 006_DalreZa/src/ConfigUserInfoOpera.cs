@@ -1,6 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
-using DormeVik.ReturnModel;
+using static DormeVik.EnumSet;
 using IxsaRo.WebSide.Login;
 using Newtonsoft.Json;
 
@@ -137,7 +136,7 @@ namespace DalreZa
         {
             // The login name travels in the path of a PUT with no body. Characters that are
             // special in URLs must therefore survive path encoding by the helper.
-            var reData = WebApiHelper.GetDataFromEF<bool>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/UnionId/" + unionId + "/Name/" + loginName, WebMethod.PUT);
+            var reData = WebApiHelper.GetDataFromEF<bool>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/UnionId/UpdateLoginName/" + unionId + "/Name/" + loginName, WebMethod.PUT);
             return reData;
         }
 

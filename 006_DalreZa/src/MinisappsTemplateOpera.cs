@@ -1,6 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
-using IxsaRo.MinisappsTemplate;
+using static DormeVik.EnumSet;
 
 namespace DalreZa
 {

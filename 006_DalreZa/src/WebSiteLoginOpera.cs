@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo.WebSide.Login;
 
 namespace DalreZa

@@ -29,7 +29,7 @@ namespace QuareVan.MiniApps
                 // The token goes in the query string and the action and domain lists go in the
                 // JSON body. "add" sends only the listed domains, one list per kind: request,
                 // socket, upload and download.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "add",
                     requestdomain = requestdomain,
@@ -90,7 +90,7 @@ namespace QuareVan.MiniApps
             {
                 // Same endpoint and body shape as AddServers, with the action "delete", so only
                 // the listed domains are removed.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "delete",
                     requestdomain = requestdomain,
@@ -134,7 +134,7 @@ namespace QuareVan.MiniApps
             {
                 // The action "set" sends the given lists to replace the current server-domain
                 // settings as a whole.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "set",
                     requestdomain = requestdomain,
@@ -174,7 +174,7 @@ namespace QuareVan.MiniApps
             {
                 // Reading also uses POST to the modify endpoint, with only the action "get" and no
                 // domain lists. The reply holds the domains currently configured.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/modify_domain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "get"
                 }, "application/json; charset=utf-8");
@@ -214,7 +214,7 @@ namespace QuareVan.MiniApps
             {
                 // Webview business domains use a separate endpoint and take a single list. The
                 // action "add" sends only these domains.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "add",
                     webviewdomain = webviewdomain
@@ -253,7 +253,7 @@ namespace QuareVan.MiniApps
             try
             {
                 // The action "delete" removes only the listed webview domains.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "delete",
                     webviewdomain = webviewdomain
@@ -289,7 +289,7 @@ namespace QuareVan.MiniApps
             try
             {
                 // The action "set" sends this list to replace the webview business domains.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "set",
                     webviewdomain = webviewdomain
@@ -326,7 +326,7 @@ namespace QuareVan.MiniApps
             {
                 // The webview domains are read with the action "get" alone. The reply is parsed
                 // into the same AuthorizerServersModel as the server-domain calls.
-                string a = WebApiHelper.GetData("https://api.weixin.qq.com", "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
+                string a = WebApiHelper.GetData(Url.GZH, "wxa/setwebviewdomain?access_token=" + author_token, DormeVik.EnumSet.WebMethod.POST, new
                 {
                     action = "get"
                 }, "application/json; charset=utf-8");

@@ -13,6 +13,8 @@ namespace QuareVan.MiniApps
     /// </summary>
     public class CodeManager : MiniAppBase
     {
+        private static string ConstUrl { get { return Url.GZH; } }
+        private const string ContentType_json = "application/json; charset=utf-8";
 
         #region 上传小程序代码
         /// <summary>
@@ -144,7 +146,7 @@ namespace QuareVan.MiniApps
             // item_list is optional. A null is placed in the body unchanged.
             return WXCommunicationReturn<MinisAppsSubmitReturnModel>(() => WebApiHelper.GetData(ConstUrl, "wxa/submit_audit?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, new
             {
-                item_list = item_list == null ? null : item_list
+                item_list = item_list == null ? null : item_list.item_list
             }, ContentType_json), ErrorInfoSet.MinisAppsSubmitDic);
         }
         #endregion
@@ -208,7 +210,7 @@ namespace QuareVan.MiniApps
         public static WeChatReturnMsgModel MinisAppsChangeVisitstatus(string authorizer_access_token, string action)
         {
             // action is forwarded unchecked. Its allowed values are defined by WeChat.
-            return WeChatReturn(() => WebApiHelper.GetData(ConstUrl, "wxa/ChangeVisitstatus?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, new
+            return WeChatReturn(() => WebApiHelper.GetData(ConstUrl, "wxa/change_visitstatus?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, new
             {
                 action = action
             }, ContentType_json), ErrorInfoSet.MinisAppsChangeVisitstatusDic);
@@ -239,7 +241,7 @@ namespace QuareVan.MiniApps
         public static WXCommunicationReturnModel<WeappSupportVersionModel> GetWeappSupportVersion(string authorizer_access_token)
         {
             // POST with a null body, and no error dictionary is passed.
-            return WXCommunicationReturn<WeappSupportVersionModel>(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/getweappsupportversion?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, null, ContentType_json));
+            return WXCommunicationReturn<WeappSupportVersionModel>(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/getweappsupportversion?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, null, ContentType_json), null);
         }
         #endregion
 
@@ -299,7 +301,7 @@ namespace QuareVan.MiniApps
         {
             // POST with a null body, and no error dictionary is passed, so error codes are not
             // looked up in ErrorInfoSet.
-            return WXCommunicationReturn<QrcodeJumpReturnModel>(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/qrcodejumpget?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, null, ContentType_json));
+            return WXCommunicationReturn<QrcodeJumpReturnModel>(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/qrcodejumpget?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST, null, ContentType_json), null);
         }
         #endregion
 

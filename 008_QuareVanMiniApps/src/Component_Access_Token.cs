@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo;
 using IxsaRo.Component_Access_Token;
 
@@ -25,7 +25,7 @@ namespace QuareVan.MiniApps
             {
                 // Any reply containing "errcode" is treated as a failure and the token model is
                 // left null.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "cgi-bin/component/api_component_token", WebMethod.POST,
                     new
                     {

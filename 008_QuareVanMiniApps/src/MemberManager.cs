@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo;
 using IxsaRo.MemberManager;
 using QuareVan.ErrorInfo;
@@ -25,7 +25,7 @@ namespace QuareVan.MiniApps
             {
                 // The token goes in the query string unescaped; the wechat id is the tester's
                 // WeChat account name, not an openid.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/bind_tester?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {
@@ -48,7 +48,7 @@ namespace QuareVan.MiniApps
             // before reading errcode.
             return WeChatReturn(() =>
             {
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/unbind_tester?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {
@@ -71,7 +71,7 @@ namespace QuareVan.MiniApps
             {
                 // The same memberauth endpoint serves other actions; get_experiencer selects the
                 // tester list.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/memberauth?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {

@@ -39,15 +39,13 @@ namespace QuareVan.MiniApps
             return wXCommunicationReturnModel;
         }
 
-        protected static WXCommunicationReturnModel<T> WXCommunicationReturn<T>(System.Linq.Expressions.Expression<Func<string>> expression) where T : class,new()
+        protected static WXCommunicationReturnModel<T> WXCommunicationReturn<T>(Func<string> expression) where T : class,new()
         {
             WXCommunicationReturnModel<T> wxCommunicationreturn = new WXCommunicationReturnModel<T>();
             T t = null;
             try
             {
-                // Compiling the expression on every call costs more than invoking a delegate
-                // directly.
-                string json = expression.Compile().Invoke();
+                string json = expression.Invoke();
                 if (!string.IsNullOrEmpty(json))
                 {
                     // A plain substring test: a successful body that happens to contain the text
@@ -74,14 +72,14 @@ namespace QuareVan.MiniApps
         /// T must expose an int property named errcode; without it GetProperty returns null and the
         /// call falls into the exception path with errcode -2.
         /// </summary>
-        protected static WXCommunicationReturnModel<T> WXCommunicationReturn<T>(System.Linq.Expressions.Expression<Func<string>> expression, Dictionary<int, string> errCodeDic) where T : class,new()
+        protected static WXCommunicationReturnModel<T> WXCommunicationReturn<T>(Func<string> expression, Dictionary<int, string> errCodeDic) where T : class,new()
         {
             WXCommunicationReturnModel<T> wxCommunicationreturn = new WXCommunicationReturnModel<T>();
             T t = null;
 
             try
             {
-                string json = expression.Compile().Invoke();
+                string json = expression.Invoke();
 
                 if (!string.IsNullOrEmpty(json))
                 {
@@ -122,13 +120,13 @@ namespace QuareVan.MiniApps
         /// Unlike the generic versions, exceptions are swallowed and give null rather than an
         /// errcode -2 model.
         /// </summary>
-        protected static WeChatReturnMsgModel WeChatReturn(System.Linq.Expressions.Expression<Func<string>> expression, Dictionary<int, string> errCodeDic)
+        protected static WeChatReturnMsgModel WeChatReturn(Func<string> expression, Dictionary<int, string> errCodeDic = null)
         {
             WeChatReturnMsgModel weChatReturnMsgModel = null;
 
             try
             {
-                string json = expression.Compile().Invoke();
+                string json = expression.Invoke();
 
                 if (!string.IsNullOrEmpty(json))
                 {

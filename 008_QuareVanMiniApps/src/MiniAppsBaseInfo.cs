@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo;
 using IxsaRo.MiniAppsBaseInfo;
 using QuareVan.ErrorInfo;
@@ -23,7 +23,7 @@ namespace QuareVan.MiniApps
             // mini-program in search.
             return WeChatReturn(() =>
             {
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/changewxasearchstatus?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {
@@ -39,7 +39,7 @@ namespace QuareVan.MiniApps
             return WXCommunicationReturn<WxaSearchStatusModel>(() =>
             {
                 // No body is sent; the token in the query string is the only input.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/getwxasearchstatus?access_token=" + authorizer_access_token, WebMethod.POST,
                     null, "application/json; charset=utf-8");
 

@@ -1,5 +1,5 @@
 using DormeVik;
-using DormeVik.EnumSet;
+using static DormeVik.EnumSet;
 using IxsaRo;
 using IxsaRo.MiniAppsPluginManager;
 using QuareVan.ErrorInfo;
@@ -23,7 +23,7 @@ namespace QuareVan.MiniApps
             // action field.
             return WeChatReturn(() =>
             {
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/plugin?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {
@@ -45,7 +45,7 @@ namespace QuareVan.MiniApps
             {
                 // Each action has its own error table, so a code can read differently depending on
                 // which call produced it.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/plugin?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {
@@ -66,7 +66,7 @@ namespace QuareVan.MiniApps
             {
                 // Unbinding needs the plugin appid as added; a null result means the call threw or
                 // the reply was empty.
-                return WebApiHelper.GetData("https://api.weixin.qq.com/",
+                return WebApiHelper.GetData(Url.GZH,
                     "wxa/plugin?access_token=" + authorizer_access_token, WebMethod.POST,
                     new
                     {

@@ -20,7 +20,7 @@ namespace QuareVan.MiniApps
             // The token goes into the query string exactly as given, with no escaping. Error codes
             // are translated through TemplateListDic, the same table used by every call in this
             // class.
-            return WXCommunicationReturn(() =>  DormeVik.WebApiHelper.GetData(Url.GZH, "wxa/gettemplatedraftlist?access_token="+component_access_token, EnumSet.WebMethod.GET), ErrorInfoSet.TemplateListDic);
+            return WXCommunicationReturn<TemplateDraftListModel>(() =>  DormeVik.WebApiHelper.GetData(Url.GZH, "wxa/gettemplatedraftlist?access_token="+component_access_token, EnumSet.WebMethod.GET), ErrorInfoSet.TemplateListDic);
         }
         /// <summary>
         /// 代码模版库列表
@@ -31,7 +31,7 @@ namespace QuareVan.MiniApps
         {
             // This is the same request shape as the draft list, but the response is parsed as
             // TemplateListModel.
-            return WXCommunicationReturn(() => DormeVik.WebApiHelper.GetData(Url.GZH, "wxa/gettemplatelist?access_token=" + component_access_token, EnumSet.WebMethod.GET), ErrorInfoSet.TemplateListDic);
+            return WXCommunicationReturn<TemplateListModel>(() => DormeVik.WebApiHelper.GetData(Url.GZH, "wxa/gettemplatelist?access_token=" + component_access_token, EnumSet.WebMethod.GET), ErrorInfoSet.TemplateListDic);
         }
         /// <summary>
         /// 将草稿添加到代码模板库

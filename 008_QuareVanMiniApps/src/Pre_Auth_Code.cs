@@ -18,7 +18,7 @@ namespace QuareVan.MiniApps
             // The token uses the query key component_access_token rather than access_token. The
             // body's component_appid is read through WeChatBaseParameter, so any setter change
             // applies here. No error dictionary is passed.
-            return WXCommunicationReturn(() => DormeVik.WebApiHelper.GetData(Url.GZH, "cgi-bin/component/api_create_preauthcode?component_access_token="+ token, EnumSet.WebMethod.POST, new
+            return WXCommunicationReturn<IxsaRo.Pre_Auth_Code.Pre_Auth_CodeModel>(() => DormeVik.WebApiHelper.GetData(Url.GZH, "cgi-bin/component/api_create_preauthcode?component_access_token="+ token, EnumSet.WebMethod.POST, new
             {
                 component_appid = WeChatBaseParameter.Component_appid
             }));

@@ -30,9 +30,9 @@ namespace ObreRia.TempExtModules
     public class TestTempExt
     {
         /// <summary>
-        /// Fixed under the application base directory, with a backslash separator.
+        /// Fixed under the application base directory.
         /// </summary>
-        private static string path = AppDomain.CurrentDomain.BaseDirectory + @"TempExt\TestTmpExt.txt";
+        private static string path = AppDomain.CurrentDomain.BaseDirectory + "TempExt/TestTmpExt.txt";
 
         /// <summary>
         /// 直接从指定的路径读取文件中的内容(平台自动生成样例数据模板使用）

@@ -22,7 +22,7 @@ namespace IxsaRo.SinglePage
             {
                 string temppath = AppContext.BaseDirectory;
 
-                string musicfolder = temppath + @"wwwroot\Files\" + MusicUrl;
+                string musicfolder = temppath + "wwwroot/Files/" + MusicUrl;
 
                 if (Directory.Exists(musicfolder))
                 {
@@ -32,7 +32,7 @@ namespace IxsaRo.SinglePage
                     {
                         // Only the first file is kept. The base directory and wwwroot prefix
                         // become the media host, and backslashes become forward slashes.
-                        this.MusicUrl = songsArry[0].Replace(temppath + @"wwwroot\", "https://media.example/").Replace(@"\", @"/");
+                        this.MusicUrl = songsArry[0].Replace(temppath + "wwwroot/", "https://media.example/").Replace(@"\", @"/");
                     }
 
                 }

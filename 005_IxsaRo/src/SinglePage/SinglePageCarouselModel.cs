@@ -25,7 +25,7 @@ namespace IxsaRo.SinglePage
             {
                 string temppath = AppContext.BaseDirectory;
 
-                string imagefolder = temppath + @"wwwroot\Files\" + this.CarouselUrl;
+                string imagefolder = temppath + "wwwroot/Files/" + this.CarouselUrl;
 
                 if (Directory.Exists(imagefolder))
                 {
@@ -35,11 +35,11 @@ namespace IxsaRo.SinglePage
                         this.CarouselsUrl = new List<string>();
                         // CarouselUrl holds the bare folder name, so the prefix replace has
                         // nothing to match. Only its backslashes change.
-                        this.CarouselUrl = this.CarouselUrl.Replace(temppath + @"wwwroot\", "https://media.example/").Replace(@"\", @"/");
+                        this.CarouselUrl = this.CarouselUrl.Replace(temppath + "wwwroot/", "https://media.example/").Replace(@"\", @"/");
                         foreach (string item in picsArry)
                         {
                             // The file order is whatever Directory.GetFiles returns.
-                            this.CarouselsUrl.Add(item.Replace(temppath + @"wwwroot\", "https://media.example/").Replace(@"\", @"/"));
+                            this.CarouselsUrl.Add(item.Replace(temppath + "wwwroot/", "https://media.example/").Replace(@"\", @"/"));
                         }
                     }
                 }

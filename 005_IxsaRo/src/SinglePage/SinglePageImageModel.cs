@@ -19,7 +19,7 @@ namespace IxsaRo.SinglePage
             {
                 string temppath =AppContext.BaseDirectory;
 
-                string imagefolder = temppath +@"wwwroot\Files\"+ this.ImageUrl;
+                string imagefolder = temppath +"wwwroot/Files/"+ this.ImageUrl;
 
                 if (Directory.Exists(imagefolder))
                 {
@@ -28,7 +28,7 @@ namespace IxsaRo.SinglePage
                     {
                         // The media host stands in for the base directory and wwwroot prefix, and
                         // backslashes become forward slashes.
-                        this.ImageUrl = picsArry[0].Replace(temppath+@"wwwroot\", "https://media.example/").Replace(@"\",@"/");
+                        this.ImageUrl = picsArry[0].Replace(temppath+"wwwroot/", "https://media.example/").Replace(@"\",@"/");
                     }
                 }
             }

@@ -24,7 +24,7 @@ namespace IxsaRo.SinglePage
             {
                 string temppath = AppContext.BaseDirectory;
 
-                string videofolder = temppath + @"wwwroot\Files\" + this.VideoUrl;
+                string videofolder = temppath + "wwwroot/Files/" + this.VideoUrl;
 
                 if (Directory.Exists(videofolder))
                 {
@@ -32,10 +32,10 @@ namespace IxsaRo.SinglePage
                     if (videoArry.Length > 0)
                     {
                         this.VideosUrl = new List<string>();
-                        this.VideoUrl = this.VideoUrl.Replace(temppath + @"wwwroot\", "https://media.example/").Replace(@"\", @"/");
+                        this.VideoUrl = this.VideoUrl.Replace(temppath + "wwwroot/", "https://media.example/").Replace(@"\", @"/");
                         foreach (string item in videoArry)
                         {
-                            this.VideosUrl.Add(item.Replace(temppath + @"wwwroot\", "https://media.example/").Replace(@"\", @"/"));
+                            this.VideosUrl.Add(item.Replace(temppath + "wwwroot/", "https://media.example/").Replace(@"\", @"/"));
                         }
                     }
                 }
