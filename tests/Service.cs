@@ -17,13 +17,14 @@ namespace Tests
     public class Service : IDisposable
     {
         public static readonly string Root = FindRoot();
-        public const string DataUrl = "http://127.0.0.1:5080/";
-        private readonly Process data;
+        public const string DataUrl = "http://127.0.0.1:5080/", PlatformUrl = "http://127.0.0.1:5090/";
+        private readonly Process data, platform;
         public readonly HttpClient Http = new HttpClient { BaseAddress = new Uri(DataUrl) };
 
         public Service()
         {
             data = Start("010_EFConnectControllerProfessional", "EFConnectControllerProfessional", DataUrl);
+            platform = Start("stubs/Platform", "Platform", PlatformUrl);
         }
 
         private static string FindRoot()
@@ -40,11 +41,13 @@ namespace Tests
             return Path.Combine(Root, folder, "bin", configuration, "net10.0");
         }
 
-        public static Process Start(string folder, string program, string url)
+        public static Process Start(string folder, string program, string url, params (string name, string value)[] environment)
         {
             var uri = new Uri(url);
             if (Answers(uri)) return null;
-            var process = Process.Start(new ProcessStartInfo("dotnet", program + ".dll") { WorkingDirectory = Output(folder), UseShellExecute = false });
+            var start = new ProcessStartInfo("dotnet", program + ".dll") { WorkingDirectory = Output(folder), UseShellExecute = false };
+            foreach (var (name, value) in environment) start.Environment[name] = value;
+            var process = Process.Start(start);
             for (int i = 0; i < 120 && !Answers(uri); i++) Thread.Sleep(500);
             return process;
         }
@@ -53,6 +56,16 @@ namespace Tests
         {
             try { using (var client = new TcpClient(uri.Host, uri.Port)) return true; }
             catch (SocketException) { return false; }
+        }
+
+        private Process empty;
+        public const string EmptyDataUrl = "http://127.0.0.1:5081/";
+
+        /// <summary>A second data service on a database that never gets a component token.</summary>
+        public void StartEmptyDataService()
+        {
+            empty ??= Start("010_EFConnectControllerProfessional", "EFConnectControllerProfessional", EmptyDataUrl, ("Urls", EmptyDataUrl),
+                ("ConnectionStrings__BrilaVik", "Host=127.0.0.1;Port=5432;Database=brilavik_empty;Username=brilavik;Password=brilavik"));
         }
 
         public JObject Send(HttpMethod method, string path, object body = null)
@@ -70,7 +83,8 @@ namespace Tests
 
         public void Dispose()
         {
-            if (data != null && !data.HasExited) data.Kill(true);
+            foreach (var process in new[] { data, platform, empty })
+                if (process != null && !process.HasExited) process.Kill(true);
         }
     }
 

@@ -7,5 +7,9 @@ namespace IxsaRo.AuthorizerMiniApps
         /// </summary>
         AuthorizerMiniapps_InfoModel _authorizer_info = null;
         public AuthorizerMiniapps_InfoModel authorizer_info { get => _authorizer_info; set => _authorizer_info = value; }
+        /// <summary>
+        /// 授权信息
+        /// </summary>
+        public AuthorizerMiniappsAuthInfoModel authorization_info { get; set; }
     }
 }

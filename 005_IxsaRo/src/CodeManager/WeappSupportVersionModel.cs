@@ -11,7 +11,7 @@ namespace IxsaRo.CodeManager
         private int _errcode = 0;                                               // 错误编码
         private string _errmsg = string.Empty;                                  // 错误码原来信息
         private string _now_version = string.Empty;                             // 基础库最低支持的版本
-        private List<WeappSupportVersionItemModel> _uv_info = new List<WeappSupportVersionItemModel>();  // 设置最低版本后，用户的访问情况，注意，内有一条数据是当前访问情况，故获取后需去除version为空的这条数据
+        private WeappSupportVersionUvInfoModel _uv_info = new WeappSupportVersionUvInfoModel();  // 设置最低版本后，用户的访问情况，注意，内有一条数据是当前访问情况，故获取后需去除version为空的这条数据
 
         public int errcode
         {
@@ -35,11 +35,19 @@ namespace IxsaRo.CodeManager
         /// <summary>
         /// 设置最低版本后，用户的访问情况，注意，内有一条数据是当前访问情况，故获取后需去除version为空的这条数据
         /// </summary>
-        public List<WeappSupportVersionItemModel> uv_info
+        public WeappSupportVersionUvInfoModel uv_info
         {
             // Callers drop the entry whose version is empty before using the rest per version.
             get { return _uv_info; }
             set { _uv_info = value; }
         }
+    }
+
+    /// <summary>
+    /// 用户的访问情况，平台以items列表给出
+    /// </summary>
+    public class WeappSupportVersionUvInfoModel
+    {
+        public List<WeappSupportVersionItemModel> items { get; set; } = new List<WeappSupportVersionItemModel>();
     }
 }
