@@ -153,6 +153,7 @@ namespace Tests
         {
             var (_, token, tempId) = BoundTemplate();
             Assert.Equal(86001, QuareVan.MiniApps.CodeManager.GetMinisAppsPage(token).ReturnErrorMsgModel.errcode);
+            Assert.Equal("{\"extEnable\":true,\"extAppid\":\"\",\"directCommit\":false,\"ext\":{\"name\":\"test\"}}", ObreRia.TempExtModules.TempExtGet.GetExtString(ObreRia.TempExtModules.ExtType.Test));
             Assert.True(ObreRia.CodeManager.UploadMinisAppsCode(token, tempId).Result);
             Assert.False(string.IsNullOrEmpty(ObreRia.CodeManager.GetMinisAppsExperiencerQrCode(token).Result));
             var category = ObreRia.CodeManager.GetMinisAppsCategory(token).Result.category_list[0];

@@ -80,6 +80,7 @@ namespace Tests
         public static object SinglePage(string tempId, string formHeader)
         {
             Guid image1 = Guid.NewGuid(), image2 = Guid.NewGuid(), map = Guid.NewGuid(), phone = Guid.NewGuid(), form = Guid.NewGuid(), radio = Guid.NewGuid(), text = Guid.NewGuid();
+            Guid carousel = Guid.NewGuid(), richText = Guid.NewGuid(), video = Guid.NewGuid(), music = Guid.NewGuid(), dateTime = Guid.NewGuid(), figure = Guid.NewGuid();
             return new
             {
                 AppTemplateId = tempId,
@@ -90,7 +91,15 @@ namespace Tests
                     new { AppsTemplateId = tempId, DivSort = 3, ModuleId = map, ModuleType = "Map" },
                     new { AppsTemplateId = tempId, DivSort = 4, ModuleId = phone, ModuleType = "Phone" },
                     new { AppsTemplateId = tempId, DivSort = 5, ModuleId = form, ModuleType = "Form", ExtInfo = "ext" },
+                    new { AppsTemplateId = tempId, DivSort = 6, ModuleId = carousel, ModuleType = "Carousel" },
+                    new { AppsTemplateId = tempId, DivSort = 7, ModuleId = richText, ModuleType = "RichText" },
+                    new { AppsTemplateId = tempId, DivSort = 8, ModuleId = video, ModuleType = "Video" },
+                    new { AppsTemplateId = tempId, DivSort = 9, ModuleId = music, ModuleType = "BackMusic" },
                 },
+                SinglePageCarousels = new[] { new { ID = carousel, CarouselUrl = "banner" } },
+                singlePageRichTexts = new[] { new { ID = richText, TextContent = "<p>hi</p>" } },
+                singlePageVideos = new[] { new { ID = video, VideoUrl = "intro" } },
+                SinglePageBackMusic = new { ID = music, MusicUrl = "song" },
                 singlePageImages = new[] { new { ID = image1, ImageUrl = "a.png" }, new { ID = image2, ImageUrl = "b.png" } },
                 singlePageMaps = new[] { new { ID = map, Address = "ganzhou", PointX = 114.93, PointY = 25.83 } },
                 SinglePagePhone = new { ID = phone, Phone = "0797", Name = "desk" },
@@ -101,7 +110,11 @@ namespace Tests
                     {
                         new { FormId = form, ModuleId = radio, Sort = 1, ModuleType = "Radio" },
                         new { FormId = form, ModuleId = text, Sort = 2, ModuleType = "Text" },
+                        new { FormId = form, ModuleId = dateTime, Sort = 3, ModuleType = "DateTime" },
+                        new { FormId = form, ModuleId = figure, Sort = 4, ModuleType = "Figure" },
                     },
+                    SinglePageFormDateTimes = new[] { new { ID = dateTime, Name = "date" } },
+                    SinglePageFormFigures = new[] { new { ID = figure, Name = "count" } },
                     SinglePageFormHeader = new { FromHeader = formHeader },
                     SinglePageFormRadios = new[] { new { ID = radio, RadioName = "size", Content = "S|M" } },
                     SinglePageFormTexts = new[] { new { ID = text, Name = "name" } },
@@ -121,7 +134,13 @@ namespace Tests
             Assert.Equal(new[] { "a.png", "b.png" }, page["singlePageImages"].Select(i => (string)i["imageUrl"]).OrderBy(u => u));
             Assert.Equal("ganzhou", (string)page["singlePageMaps"][0]["address"]);
             Assert.Equal("desk", (string)page["singlePagePhone"]["name"]);
-            Assert.Equal(5, page["singlePageContentList"].Count());
+            Assert.Equal(9, page["singlePageContentList"].Count());
+            Assert.Equal("banner", (string)page["singlePageCarousels"][0]["carouselUrl"]);
+            Assert.Equal("<p>hi</p>", (string)page["singlePageRichTexts"][0]["textContent"]);
+            Assert.Equal("intro", (string)page["singlePageVideos"][0]["videoUrl"]);
+            Assert.Equal("song", (string)page["singlePageBackMusic"]["musicUrl"]);
+            Assert.Equal("date", (string)page["singlePageFormOrdin"]["singlePageFormDateTimes"][0]["name"]);
+            Assert.Equal("count", (string)page["singlePageFormOrdin"]["singlePageFormFigures"][0]["name"]);
             Assert.Equal("ext", (string)page["singlePageContentList"][4]["extInfo"]);
             Assert.True((bool)page["hasForm"]);
             Assert.Equal("S|M", (string)page["singlePageFormOrdin"]["singlePageFormRadios"][0]["content"]);
