@@ -216,7 +216,6 @@ namespace Tests
             Assert.True(ObreRia.WebSiteLogin.LoginByOpenId(openId).Result);
             Assert.Equal(90004, ObreRia.WebSiteLogin.LoginByOpenId("unknown").Code);
             // An access token over time is refreshed on the platform and stored.
-            Stub("stub/expire_user_token?openid=" + openId);
             service.Put("api/UserOpenToken/UpdateAccessToken", new { OpenId = openId, Access_token = "old", Access_TokenOverTime = DateTime.Now.AddSeconds(-1) });
             Assert.True(ObreRia.WebSiteLogin.LoginByOpenId(openId).Result);
             Assert.NotEqual("old", (string)service.Get("api/UserOpenToken/GetAccessTokenModel/" + openId)["result"]["access_token"]);

@@ -138,11 +138,6 @@ class Platform
                 string snsCode = NewId();
                 userCodes[snsCode] = user;
                 return new { code = snsCode, openid = user.OpenId };
-            case "stub/expire_user_token":
-                var expired = users.FirstOrDefault(u => u.OpenId == query["openid"].FirstOrDefault());
-                if (expired == null) return Error(40003, "invalid openid");
-                expired.AccessToken = NewId();
-                return Ok();
         }
         return Error(404, "not found");
     }
