@@ -11,8 +11,9 @@ namespace EF_Connect_Controller.Professional
         private AccountModel GetAccountByOpenId(string openId)
         {
             return _context.BrilaVik_UserOpenInfoTableSet.Where(open => open.OpenId == openId)
-                .Join(_context.BrilaVik_UnionIdTableSet, open => open.UnionId, union => union.UnionId, (open, union) => union.LoginName)
-                .Join(_context.BrilaVik_LoginTableSet, loginName => loginName, login => login.Login, (loginName, login) => new AccountModel()
+                .Select(open => open.BrilaVik_UnionIdTable.BrilaVik_LoginTable)
+                .Where(login => login != null)
+                .Select(login => new AccountModel()
                 {
                     Login = login.Login,
                     Phone = login.Phone,

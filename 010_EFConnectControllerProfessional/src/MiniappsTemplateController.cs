@@ -72,7 +72,7 @@ namespace EF_Connect_Controller.Professional
         private string LoginNameByOpenId(string openId)
         {
             return _context.BrilaVik_UserOpenInfoTableSet.Where(open => open.OpenId == openId)
-                .Join(_context.BrilaVik_UnionIdTableSet, open => open.UnionId, union => union.UnionId, (open, union) => union.LoginName)
+                .Select(open => open.BrilaVik_UnionIdTable.LoginName)
                 .SingleOrDefault();
         }
 

@@ -98,7 +98,7 @@ class Platform
             componentTokens.Add(issued);
             return new { component_access_token = issued, expires_in = 7200 };
         }
-        if (path.StartsWith("cgi-bin/component/") || path.StartsWith("wxa/") && path.Contains("template") && !path.StartsWith("wxa/plugin"))
+        if (path.StartsWith("cgi-bin/component/") || path.StartsWith("wxa/") && path.Contains("template"))
         {
             if (!componentTokens.Contains(token ?? "")) return Error(40001, "invalid credential, access_token is invalid or not latest");
             return Component(path, body);
