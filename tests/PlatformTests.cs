@@ -212,6 +212,15 @@ namespace Tests
             Assert.Equal("ann", (string)service.Get("api/UserOpenInfo/GetOpenInfo/" + openId)["result"]["nickname"]);
             Assert.StartsWith("BrilaVik_", (string)service.Get("api/Login/GetAccountByOpenId/" + openId)["result"]["login"]);
             Assert.True((bool)service.Get("api/CommonCity/IsExistByCountryEnShort/CN/jiangxi/ruijin")["result"]);
+            Assert.Equal("https://head.example/" + openId + "/", (string)service.Get("api/UserOpenInfo/GetOpenInfo/" + openId)["result"]["headimgurl"]);
+
+            // The same user signs in again with a new code: its token is renewed, no row is added.
+            string[] tables = { "BrilaVik_UserOpenInfoTable", "BrilaVik_UnionIdTable", "BrilaVik_LoginTable", "BrilaVik_UserOpenTokenTable" };
+            var rows = Service.Rows(tables);
+            string token = (string)service.Get("api/UserOpenToken/GetAccessTokenModel/" + openId)["result"]["access_token"];
+            Assert.Equal(openId, ObreRia.WebSiteLogin.Login((string)Stub("stub/sns_code?openid=" + openId)["code"]).Result);
+            Assert.Equal(rows, Service.Rows(tables));
+            Assert.NotEqual(token, (string)service.Get("api/UserOpenToken/GetAccessTokenModel/" + openId)["result"]["access_token"]);
 
             Assert.True(ObreRia.WebSiteLogin.LoginByOpenId(openId).Result);
             Assert.Equal(90004, ObreRia.WebSiteLogin.LoginByOpenId("unknown").Code);
@@ -234,6 +243,8 @@ namespace Tests
             Assert.Equal(89244, QuareVan.MiniApps.MiniAppsPluginManager.UnBindPlugin(token, "wxplugin000000001").errcode);
 
             var drafts = QuareVan.MiniApps.MiniAppsTemplateManager.GetTemplateDraftList(component).Result.template_list;
+            long created = (long)JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(Service.Root, "stubs/Platform/data.json")))["drafts"][1]["create_time"];
+            Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(created).LocalDateTime, drafts[1].CreateTime);
             int before = QuareVan.MiniApps.MiniAppsTemplateManager.GetTemplateList(component).Result.template_list.Count;
             Assert.Equal(0, QuareVan.MiniApps.MiniAppsTemplateManager.AddToTemplate(component, drafts[1].draft_id).errcode);
             var added = QuareVan.MiniApps.MiniAppsTemplateManager.GetTemplateList(component).Result.template_list.Last();

@@ -1,8 +1,10 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Npgsql;
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Text;
@@ -66,6 +68,14 @@ namespace Tests
         {
             empty ??= Start("010_EFConnectControllerProfessional", "EFConnectControllerProfessional", EmptyDataUrl, ("Urls", EmptyDataUrl),
                 ("ConnectionStrings__BrilaVik", "Host=127.0.0.1;Port=5432;Database=brilavik_empty;Username=brilavik;Password=brilavik"));
+        }
+
+        /// <summary>The row counts of the data service's tables, read on its database.</summary>
+        public static long[] Rows(params string[] tables)
+        {
+            using var connection = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Database=brilavik;Username=brilavik;Password=brilavik");
+            connection.Open();
+            return tables.Select(table => (long)new NpgsqlCommand("SELECT count(*) FROM \"" + table + "\"", connection).ExecuteScalar()).ToArray();
         }
 
         public JObject Send(HttpMethod method, string path, object body = null)

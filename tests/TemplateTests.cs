@@ -28,8 +28,11 @@ namespace Tests
             var (_, _, openId) = DataServiceTests.NewUser(service);
             string tempId = NewTemplate(service, openId);
             Assert.Equal(Guid.Parse(tempId).ToString(), tempId);
-            Assert.Null((string)service.Post("api/MiniappsTemplate/InsertTemplate/" + openId, "no such type")["result"]);
-            Assert.Null((string)service.Post("api/MiniappsTemplate/InsertTemplate/unknown", "单页")["result"]);
+            foreach (var unknown in new[] { service.Post("api/MiniappsTemplate/InsertTemplate/" + openId, "no such type"), service.Post("api/MiniappsTemplate/InsertTemplate/unknown", "单页") })
+            {
+                Assert.Equal(0, (int)unknown["codeModel"]["code"]);
+                Assert.Null((string)unknown["result"]);
+            }
             var ids = service.Post("api/MiniappsTemplate/InsertTemplates", new { OpenId = openId, TemplateTypeNames = new[] { "企业展示", "餐饮" } })["result"];
             Assert.Equal(2, ids.Count());
             Assert.Equal(0, (int)service.Get("api/MiniappsTemplate/GetMinisappThirdIdByTempId/" + tempId)["result"]);

@@ -20,7 +20,7 @@ namespace EF_Connect_Controller.Professional
         [HttpPost("InsertTemplate/{openId}")]
         public IActionResult PostInsertTemplate(string openId, [FromBody] string templateTypeName)
         {
-            return RouteReurn(() => InsertTemplates(openId, new List<string>() { templateTypeName }).SingleOrDefault());
+            return RouteReurn(() => (InsertTemplates(openId, new List<string>() { templateTypeName }) ?? new List<string>()).SingleOrDefault());
         }
         [HttpPost("InsertTemplates")]
         public IActionResult PostInsertTemplates([FromBody] MiniappTemplateAddModel miniappTemplateAddModel)

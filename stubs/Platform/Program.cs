@@ -128,13 +128,14 @@ class Platform
                 authCodes[code] = app;
                 return new { auth_code = code, authorizer_appid = app.AppId };
             case "stub/sns_code":
-                var user = new User
+                var user = users.FirstOrDefault(u => u.OpenId == query["openid"].FirstOrDefault());
+                user ??= new User
                 {
                     OpenId = "o" + NewId(27), UnionId = "u" + NewId(27), NickName = query["nickname"].FirstOrDefault() ?? "user",
                     Country = query["country"].FirstOrDefault() ?? "CN", Province = query["province"].FirstOrDefault() ?? "jiangxi",
                     City = query["city"].FirstOrDefault() ?? "ganzhou", Sex = 1
                 };
-                users.Add(user);
+                if (!users.Contains(user)) users.Add(user);
                 string snsCode = NewId();
                 userCodes[snsCode] = user;
                 return new { code = snsCode, openid = user.OpenId };
@@ -469,7 +470,7 @@ class Platform
                 return new
                 {
                     openid = user.OpenId, nickname = user.NickName, sex = user.Sex, province = user.Province, city = user.City, country = user.Country,
-                    headimgurl = "http://head.example/" + user.OpenId + ".png", privilege = new string[0], unionid = user.UnionId
+                    headimgurl = "http://head.example/" + user.OpenId + "/132", privilege = new string[0], unionid = user.UnionId
                 };
             default:
                 return Error(404, "not found");

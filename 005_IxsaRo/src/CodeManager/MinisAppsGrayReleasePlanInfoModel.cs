@@ -72,11 +72,9 @@ namespace IxsaRo.CodeManager
         /// <returns></returns>
         private static DateTime ConvertLongToDateTime(long d)
         {
-            // The epoch is taken in local time before the tick offset is added.
+            // The epoch is read as local time before the platform's Unix seconds are added.
             DateTime d1 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            // "0000" scales the millisecond count to ticks, so 1500 becomes 15,000,000 ticks, or
-            // 1.5 seconds.
-            long lTime = long.Parse(d + "0000");
+            long lTime = d * TimeSpan.TicksPerSecond;
             TimeSpan toNow = new TimeSpan(lTime);
             DateTime dt = d1.Add(toNow);
             return dt;

@@ -80,12 +80,9 @@ namespace IxsaRo.MiniAppsTemplateManager
         /// <returns></returns>
         private static DateTime ConvertLongToDateTime(long d)
         {
-            // The epoch is read as local time before seconds are added.
+            // The epoch is read as local time before the platform's Unix seconds are added.
             DateTime d1 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            // Appending "0000" multiplies by 10^4, which turns milliseconds into ticks; for
-            // example 1000 becomes 10,000,000 ticks, or 1 second. A negative d such as -1 becomes
-            // "-10000".
-            long lTime = long.Parse(d + "0000");
+            long lTime = d * TimeSpan.TicksPerSecond;
             TimeSpan toNow = new TimeSpan(lTime);
             DateTime dt = d1.Add(toNow);
             return dt;

@@ -79,10 +79,9 @@ namespace IxsaRo.MiniAppsTemplateManager
         /// <returns></returns>
         private static DateTime ConvertLongToDateTime(long d)
         {
-            // The epoch is taken in the local zone, and the offset is added to it.
+            // The epoch is read as local time before the platform's Unix seconds are added.
             DateTime d1 = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            // The "0000" suffix scales milliseconds to ticks, so 1 ms becomes 10,000 ticks.
-            long lTime = long.Parse(d + "0000");
+            long lTime = d * TimeSpan.TicksPerSecond;
             TimeSpan toNow = new TimeSpan(lTime);
             DateTime dt = d1.Add(toNow);
             return dt;
