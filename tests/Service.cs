@@ -62,18 +62,19 @@ namespace Tests
 
         private Process empty;
         public const string EmptyDataUrl = "http://127.0.0.1:5081/";
+        private const string Database = "Host=127.0.0.1;Port=5432;Username=brilavik;Password=brilavik;Database=";
 
         /// <summary>A second data service on a database that never gets a component token.</summary>
         public void StartEmptyDataService()
         {
             empty ??= Start("010_EFConnectControllerProfessional", "EFConnectControllerProfessional", EmptyDataUrl, ("Urls", EmptyDataUrl),
-                ("ConnectionStrings__BrilaVik", "Host=127.0.0.1;Port=5432;Database=brilavik_empty;Username=brilavik;Password=brilavik"));
+                ("ConnectionStrings__BrilaVik", Database + "brilavik_empty"));
         }
 
         /// <summary>The row counts of the data service's tables, read on its database.</summary>
         public static long[] Rows(params string[] tables)
         {
-            using var connection = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Database=brilavik;Username=brilavik;Password=brilavik");
+            using var connection = new NpgsqlConnection(Database + "brilavik");
             connection.Open();
             return tables.Select(table => (long)new NpgsqlCommand("SELECT count(*) FROM \"" + table + "\"", connection).ExecuteScalar()).ToArray();
         }

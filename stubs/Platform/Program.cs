@@ -129,13 +129,12 @@ class Platform
                 return new { auth_code = code, authorizer_appid = app.AppId };
             case "stub/sns_code":
                 var user = users.FirstOrDefault(u => u.OpenId == query["openid"].FirstOrDefault());
-                user ??= new User
+                if (user == null) users.Add(user = new User
                 {
                     OpenId = "o" + NewId(27), UnionId = "u" + NewId(27), NickName = query["nickname"].FirstOrDefault() ?? "user",
                     Country = query["country"].FirstOrDefault() ?? "CN", Province = query["province"].FirstOrDefault() ?? "jiangxi",
                     City = query["city"].FirstOrDefault() ?? "ganzhou", Sex = 1
-                };
-                if (!users.Contains(user)) users.Add(user);
+                });
                 string snsCode = NewId();
                 userCodes[snsCode] = user;
                 return new { code = snsCode, openid = user.OpenId };
