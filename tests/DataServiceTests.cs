@@ -66,6 +66,7 @@ namespace Tests
             Assert.Equal(linked, (string)service.Get("api/UnionId/UnionIsExistByOpenId/" + openId)["result"]);
             Assert.Null((string)service.Get("api/UnionId/UnionIsExistByOpenId/unknown")["result"]);
             Assert.True((bool)service.Get($"api/UnionId/LoginInfoIsExist/{linked}/{openId}")["result"]);
+            Assert.False((bool)service.Get($"api/UnionId/LoginInfoIsExist/{linked}/unknown")["result"]);
             Assert.False((bool)service.Get($"api/UnionId/LoginInfoIsExist/{unionId}/{openId}")["result"]);
         }
 

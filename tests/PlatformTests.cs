@@ -77,12 +77,19 @@ namespace Tests
             }
         }
 
+        /// <summary>Reads a platform reply as the library's calls without an error table do.</summary>
+        private class PlatformReply : QuareVan.MiniApps.MiniAppBase
+        {
+            public static IxsaRo.WXCommunicationReturnModel<IxsaRo.Pre_Auth_Code.Pre_Auth_CodeModel> Read(string json) => WXCommunicationReturn<IxsaRo.Pre_Auth_Code.Pre_Auth_CodeModel>(() => json);
+        }
+
         [Fact]
         public void AMiniAppIsAuthorizedItsTokenRefreshedWhenDueAndItsInfoStored()
         {
             var (appId, token) = AuthorizeApp();
             Assert.False(string.IsNullOrEmpty(token));
             Assert.Equal(60002, ObreRia.Authorizer.Insert("queryauthcode@@@unknown").Code);
+            Assert.Equal("code", PlatformReply.Read("{\"errcode\":0,\"errmsg\":\"ok\",\"pre_auth_code\":\"code\",\"expires_in\":600}").Result.pre_auth_code);
 
             // Due: the stored token is over time, so the next read refreshes it on the platform.
             string refresh = (string)service.Get("api/Authorizer/Get_Refresh_Token/" + appId)["result"]["authorizer_refresh_token"];
@@ -97,6 +104,7 @@ namespace Tests
 
             var info = ObreRia.AuthorizerMiniApps.GetAuthorizerInfo(appId);
             Assert.Equal("小程序", info.Result.authorizer_info.nick_name);
+            Assert.Equal("工具", info.Result.authorizer_info.miniprograminfo.categories[0].first);
             Assert.Equal(61003, ObreRia.AuthorizerMiniApps.GetAuthorizerInfo("wxunknown").Code);
             Assert.True(ObreRia.AuthorizerMiniApps.InsertAuthorizerInfo(appId).Result);
             Assert.True((bool)service.Get("api/AuthorizationMinisappsInfo/IsExistByAppId/" + appId)["result"]);
@@ -269,7 +277,7 @@ namespace Tests
             Assert.Equal("版本输入错误", QuareVan.MiniApps.CodeManager.SetWeappSupportVersion(token, "9").errmsg);
             Assert.Equal(0, QuareVan.MiniApps.CodeManager.QrCodeJumpAdd(token, "https://q.example/a", 1, "pages/index/index", 0, new List<string> { "https://q.example/a/1" }, false).errcode);
             Assert.Equal(1, QuareVan.MiniApps.CodeManager.QrCodeJumpGet(token).Result.list_size);
-            Assert.Equal(0, QuareVan.MiniApps.CodeManager.QrCodeJumpDownload(token).errcode);
+            Assert.EndsWith(".txt", QuareVan.MiniApps.CodeManager.QrCodeJumpDownload(token).Result.file_name);
             Assert.Equal(85074, QuareVan.MiniApps.CodeManager.QrCodeJumpPublish(token, "https://q.example/a").errcode);
             Assert.Equal(0, QuareVan.MiniApps.CodeManager.QrCodeJumpDelete(token, "https://q.example/a").errcode);
             Assert.Equal(85079, QuareVan.MiniApps.CodeManager.MinisAppsGrayRelease(token, 10).errcode);

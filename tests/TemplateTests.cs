@@ -164,6 +164,7 @@ namespace Tests
             Assert.Equal(2, service.Get("api/MiniappsTemplate_SP_Main/GetSinglePageMain/" + tempId)["result"]["singlePageImages"].Count());
             Assert.Equal("phone", (string)service.Get("api/MiniappsTemplate_SP_FormHeader/GetByName/" + tempId + "/当前表单")["result"]["fromHeader"]);
             Assert.Equal("name|size", (string)service.Get("api/MiniappsTemplate_SP_FormHeader/GetByName/" + tempId + "/历史表单1")["result"]["fromHeader"]);
+            Assert.Equal(new[] { "历史表单1", "当前表单" }, service.Get("api/MiniappsTemplate_SP_FormHeader/GetAllFormName/" + tempId)["result"].Select(n => (string)n).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal(2, service.Get($"api/MiniappsTemplate_SP_FormContent/GetByName/{tempId}/历史表单1")["result"].Count());
             Assert.Single(service.Get($"api/MiniappsTemplate_SP_FormContent/GetByName/{tempId}/历史表单1/1/1")["result"]);
             Assert.Empty(service.Get($"api/MiniappsTemplate_SP_FormContent/GetByName/{tempId}/no such form")["result"]);

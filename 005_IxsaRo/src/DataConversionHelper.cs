@@ -50,13 +50,16 @@ namespace IxsaRo
                         {
                             //泛型 Nullable<>
                             Type genericTypeDefinition = pro.PropertyType.GetGenericTypeDefinition();
-                            // Generic properties that are not Nullable<> keep the value left over
-                            // from the previous matching property.
+                            // Generic properties that are not Nullable<> are left as they are.
                             if (genericTypeDefinition == typeof(Nullable<>))
                             {
                                 // For Nullable<int> an empty string gives null, and "5" is
                                 // converted to the underlying int 5 before boxing.
                                 objValue = string.IsNullOrEmpty(dataValue) ? null : Convert.ChangeType(dataValue, Nullable.GetUnderlyingType(pro.PropertyType));
+                            }
+                            else
+                            {
+                                continue;
                             }
                         }
                         // An empty value sets null, which clears strings, and for non-nullable

@@ -105,11 +105,12 @@ namespace QuareVan.MiniApps
                     if (authorizerServersModel.errcode != 0)
                     {
                         var weChatReturnMsgModel = JsonHelper.DeserializeJsonToObject<WeChatReturnMsgModel>(a);
-                        // An error code missing from AuthorizerServersDic makes this indexer
-                        // throw; the catch below then replaces the whole result with the generic
-                        // exception message, so the platform's own errmsg is lost. AddServers
-                        // checks the key first and keeps the platform text instead.
-                        weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        // As in AddServers, an error code missing from AuthorizerServersDic keeps
+                        // the platform's own errmsg.
+                        if (ErrorInfoSet.AuthorizerServersDic.Keys.Contains(weChatReturnMsgModel.errcode))
+                        {
+                            weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        }
                         authorizerServersModel = null;
                         wXCommunicationReturnModel.ReturnErrorMsgModel = weChatReturnMsgModel;
                     }
@@ -149,7 +150,10 @@ namespace QuareVan.MiniApps
                     if (authorizerServersModel.errcode != 0)
                     {
                         var weChatReturnMsgModel = JsonHelper.DeserializeJsonToObject<WeChatReturnMsgModel>(a);
-                        weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        if (ErrorInfoSet.AuthorizerServersDic.Keys.Contains(weChatReturnMsgModel.errcode))
+                        {
+                            weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        }
                         authorizerServersModel = null;
                         wXCommunicationReturnModel.ReturnErrorMsgModel = weChatReturnMsgModel;
                     }
@@ -185,7 +189,10 @@ namespace QuareVan.MiniApps
                     if (authorizerServersModel.errcode != 0)
                     {
                         var weChatReturnMsgModel = JsonHelper.DeserializeJsonToObject<WeChatReturnMsgModel>(a);
-                        weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        if (ErrorInfoSet.AuthorizerServersDic.Keys.Contains(weChatReturnMsgModel.errcode))
+                        {
+                            weChatReturnMsgModel.errmsg = ErrorInfoSet.AuthorizerServersDic[weChatReturnMsgModel.errcode];
+                        }
                         authorizerServersModel = null;
                         wXCommunicationReturnModel.ReturnErrorMsgModel = weChatReturnMsgModel;
                     }

@@ -310,11 +310,11 @@ namespace QuareVan.MiniApps
         /// 下载小程序二维码
         /// </summary>
         /// <param name="authorizer_access_token">授权方access_token</param>
-        /// <returns>WeChatReturnMsgModel</returns>
-        public static WeChatReturnMsgModel QrCodeJumpDownload(string authorizer_access_token)
+        /// <returns>WXCommunicationReturnModel</returns>
+        public static WXCommunicationReturnModel<QrcodeJumpDownloadModel> QrCodeJumpDownload(string authorizer_access_token)
         {
             // Same call shape as QrCodeJumpGet: POST with no body and no error dictionary.
-            return WeChatReturn(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/qrcodejumpdownload?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST,null, ContentType_json));
+            return WXCommunicationReturn<QrcodeJumpDownloadModel>(() => WebApiHelper.GetData(ConstUrl, "cgi-bin/wxopen/qrcodejumpdownload?access_token=" + authorizer_access_token, EnumSet.WebMethod.POST,null, ContentType_json), null);
         }
         #endregion
 

@@ -48,9 +48,8 @@ namespace QuareVan.MiniApps
                 string json = expression.Invoke();
                 if (!string.IsNullOrEmpty(json))
                 {
-                    // A plain substring test: a successful body that happens to contain the text
-                    // "errcode" anywhere is read as an error.
-                    if (!json.Contains("errcode"))
+                    // A body without errcode, or with errcode 0, is a success.
+                    if (!json.Contains("errcode") || JsonHelper.DeserializeJsonToObject<WeChatReturnMsgModel>(json).errcode == 0)
                     {
                         t = JsonHelper.DeserializeJsonToObject<T>(json);
                     }

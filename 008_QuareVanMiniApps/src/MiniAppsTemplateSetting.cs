@@ -1,4 +1,5 @@
 using DormeVik;
+using System.Collections.Generic;
 
 namespace QuareVan.MiniApps
 {
@@ -54,15 +55,14 @@ namespace QuareVan.MiniApps
         /// <returns></returns>
         public static string GetTemplateInfo(string authorizer_access_token, string id,string keyword_id_list)
         {
-            // keyword_id_list is sent exactly as the caller formats it; nothing here builds or
-            // checks the list. The summary notes its order is free and at most 10 keywords are
-            // allowed.
+            // keyword_id_list is the caller's text such as "[3,5,4]", sent as the integer array it
+            // holds. The summary notes its order is free and at most 10 keywords are allowed.
             string result = DormeVik.WebApiHelper.GetData(Url.GZH, $"cgi-bin/wxopen/template/add?access_token={authorizer_access_token}",
                 EnumSet.WebMethod.POST,
                 new
                 {
                     id = id,
-                    keyword_id_list=keyword_id_list
+                    keyword_id_list=JsonHelper.DeserializeJsonToObject<List<int>>(keyword_id_list)
                 }
            );
             return result;

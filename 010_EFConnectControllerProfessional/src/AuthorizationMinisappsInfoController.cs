@@ -24,6 +24,14 @@ namespace EF_Connect_Controller.Professional
         /// <returns></returns>
         /// <remarks>
         /// {
+        ///    "authorizer_info":
+        ///     {
+        ///         "nick_name":"nick_name",
+        ///         "head_img":"head_img",
+        ///         "user_name":"gh_user_name",
+        ///         "signature":"signature",
+        ///         "qrcode_url":"qrcode_url"
+        ///     },
         ///    "authorization_info":
         ///     {
         ///         "authorizer_appid":"appid",

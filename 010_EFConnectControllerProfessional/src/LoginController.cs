@@ -42,14 +42,14 @@ namespace EF_Connect_Controller.Professional
             string loginName = EF_Connect_Common.CommonInterface.GetEightRandomString();
             lock (loginLock)
             {
-                while (LoginNameIsExist(loginName))
+                while (LoginNameIsExist("BrilaVik_" + loginName))
                 {
                     loginName = EF_Connect_Common.CommonInterface.GetEightRandomString();
                 }
                 _context.BrilaVik_LoginTableSet.Add(new BrilaVik_LoginTable() { State = 1, IsDelete = false, Login = "BrilaVik_" + loginName, Password = EF_Connect_Common.CommonInterface.CreateMD5("123456") });
+                if (_context.SaveChanges() < 0)
+                    return null;
             }
-            if (_context.SaveChanges() < 0)
-                return null;
             return "BrilaVik_" + loginName;
         }
         private bool LoginNameIsExist(string loginName)

@@ -90,8 +90,8 @@ namespace EF_Connect_Controller.Professional
         }
 
         /// <summary>
-        /// Page 3 with count 10 skips 20 rows and takes rows 21 to 30; no ordering is applied, so
-        /// page contents follow the database's row order.
+        /// Page 3 with count 10 skips 20 rows and takes rows 21 to 30, in the order of the entries'
+        /// ids.
         /// </summary>
         private List<SinglePageFormContentModel> SelectDefault(string appTemplateId, int page, int count)
         {
@@ -100,6 +100,7 @@ namespace EF_Connect_Controller.Professional
             return
                 _context.BrilaVik_MiniappsTemplate_SP_FormContentTableSet
                 .Where(content => content.FormHeaderId.ToString() == formHeaderId)
+                .OrderBy(content => content.ID)
                 .Skip(((page - 1) * count))
                 .Take(count)
                 .Select(content => new SinglePageFormContentModel()
@@ -130,6 +131,7 @@ namespace EF_Connect_Controller.Professional
             return
                 _context.BrilaVik_MiniappsTemplate_SP_FormContentTableSet
                 .Where(content => content.FormHeaderId.ToString() == formHeaderId)
+                .OrderBy(content => content.ID)
                 .Skip(((page - 1) * count))
                 .Take(count)
                 .Select(content => new SinglePageFormContentModel()

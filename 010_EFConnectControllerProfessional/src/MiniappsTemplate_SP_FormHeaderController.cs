@@ -116,11 +116,9 @@ namespace EF_Connect_Controller.Professional
 
         private List<string> SelectAllFormName(string appTemplateId)
         {
-            // The IsStart filter means only start-flagged forms are listed, not every form of the
-            // template.
             return
                 _context.BrilaVik_MiniappsTemplate_SP_FormHeaderTableSet
-                .Where(head => head.AppsTemplateId.ToString() == appTemplateId && head.IsStart == true)
+                .Where(head => head.AppsTemplateId.ToString() == appTemplateId)
                 .Select(head => head.Name)
                 .ToList();
         }

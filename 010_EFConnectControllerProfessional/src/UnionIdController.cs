@@ -251,6 +251,7 @@ namespace EF_Connect_Controller.Professional
                         union,
                         openInfo
                     })
+                .Where(h => h.openInfo.OpenId == openId)
                 .Join(_context.BrilaVik_LoginTableSet,
                     h => h.union.LoginName,
                     login => login.Login,

@@ -198,7 +198,8 @@ class Platform
                                 ["RequestDomain"] = Strings(app.Domains["requestdomain"]), ["WsRequestDomain"] = Strings(app.Domains["wsrequestdomain"]),
                                 ["UploadDomain"] = Strings(app.Domains["uploaddomain"]), ["DownloadDomain"] = Strings(app.Domains["downloaddomain"])
                             },
-                            ["categories"] = new JsonArray(), ["visit_status"] = 0
+                            ["categories"] = new JsonArray(data["categories"].AsArray().Select(c => (JsonNode)new JsonObject { ["first"] = (string)c["first_class"], ["second"] = (string)c["second_class"] }).ToArray()),
+                            ["visit_status"] = 0
                         }
                     },
                     ["authorization_info"] = new JsonObject { ["authorizer_appid"] = app.AppId, ["authorizer_refresh_token"] = app.RefreshToken, ["func_info"] = FuncInfo() }
@@ -382,8 +383,7 @@ class Platform
             case "cgi-bin/wxopen/template/add":
                 var source = data["library"].AsArray().FirstOrDefault(l => (string)l["id"] == (string)body["id"]);
                 if (source == null) return Error(40037, "invalid template id");
-                var keywordList = body["keyword_id_list"] is JsonValue text ? JsonNode.Parse(text.ToString()) : body["keyword_id_list"];
-                var keywordIds = (keywordList as JsonArray)?.Select(k => (int)k).ToList() ?? new List<int>();
+                var keywordIds = (body["keyword_id_list"] as JsonArray)?.Select(k => (int)k).ToList() ?? new List<int>();
                 var keywords = source["keywords"].AsArray().Select(k => (string)k).ToList();
                 if (keywordIds.Count == 0 || keywordIds.Any(k => k < 1 || k > keywords.Count)) return Error(200014, "invalid keyword id");
                 string subscription = "t" + nextSubscription++ + NewId(8);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DormeVik;
 using IxsaRo.SinglePage;
@@ -131,12 +132,11 @@ namespace IxviTia.SinglePage
         /// <returns></returns>
         public SinglePageFormInfoModel GetByName(string appTemplateId, string name)
         {
-            // The form name is appended unencoded to the path, so a name containing '/', '?' or
-            // '#' changes the route that is called.
-            SinglePageFormHeaderModel singlePageFormHeaderModel = WebApiHelper.GetDataFromEF<SinglePageFormHeaderModel>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormHeader/GetByName/" + appTemplateId + "/" + name
+            // The form name is escaped into the path, so a '?' or '#' in it stays part of the name.
+            SinglePageFormHeaderModel singlePageFormHeaderModel = WebApiHelper.GetDataFromEF<SinglePageFormHeaderModel>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormHeader/GetByName/" + appTemplateId + "/" + Uri.EscapeDataString(name)
                                   , EnumSet.WebMethod.GET
                                   , null, "application/json; charset=utf-8");
-            List<SinglePageFormContentModel> singlePageFormContentModel = WebApiHelper.GetDataFromEF<List<SinglePageFormContentModel>>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormContent/GetByName/" + appTemplateId + "/" + name
+            List<SinglePageFormContentModel> singlePageFormContentModel = WebApiHelper.GetDataFromEF<List<SinglePageFormContentModel>>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormContent/GetByName/" + appTemplateId + "/" + Uri.EscapeDataString(name)
                       , EnumSet.WebMethod.GET
                       , null, "application/json; charset=utf-8");
 
@@ -162,11 +162,11 @@ namespace IxviTia.SinglePage
         {
             // Header lookup is the same as the unpaged overload; only the content request carries
             // page and count.
-            SinglePageFormHeaderModel singlePageFormHeaderModel = WebApiHelper.GetDataFromEF<SinglePageFormHeaderModel>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormHeader/GetByName/" + appTemplateId + "/" + name
+            SinglePageFormHeaderModel singlePageFormHeaderModel = WebApiHelper.GetDataFromEF<SinglePageFormHeaderModel>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormHeader/GetByName/" + appTemplateId + "/" + Uri.EscapeDataString(name)
                                   , EnumSet.WebMethod.GET
                                   , null, "application/json; charset=utf-8");
             // For name "a", page 1 and count 20 the path ends in "GetByName/{id}/a/1/20".
-            List<SinglePageFormContentModel> singlePageFormContentModel = WebApiHelper.GetDataFromEF<List<SinglePageFormContentModel>>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormContent/GetByName/" + appTemplateId + "/" + name + "/" + page + "/" + count
+            List<SinglePageFormContentModel> singlePageFormContentModel = WebApiHelper.GetDataFromEF<List<SinglePageFormContentModel>>(AppConfigurtaionServices.Configuration["Appsettings:dataBasePath"], "api/MiniappsTemplate_SP_FormContent/GetByName/" + appTemplateId + "/" + Uri.EscapeDataString(name) + "/" + page + "/" + count
                       , EnumSet.WebMethod.GET
                       , null, "application/json; charset=utf-8");
 

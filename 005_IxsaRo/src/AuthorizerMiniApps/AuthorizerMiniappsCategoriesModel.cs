@@ -2,12 +2,10 @@ namespace IxsaRo.AuthorizerMiniApps
 {
     public class AuthorizerMiniappsCategoriesModel
     {
-        /// <summary>
-        /// Both fields are private with no properties, so serializers bound to public members never
-        /// fill or emit them.
-        /// </summary>
         string _first = string.Empty;
         string _second = string.Empty;
 
+        public string first { get => _first; set => _first = value; }
+        public string second { get => _second; set => _second = value; }
     }
 }

@@ -21,7 +21,7 @@ namespace IxsaRo.WebSide.Login
         /// <summary>
         /// 性别
         /// </summary>
-        private int _sex = 1;
+        private int _sex = 0;
 
         /// <summary>
         /// 用户个人资料填写的省份
@@ -76,7 +76,7 @@ namespace IxsaRo.WebSide.Login
         /// </summary>
         public int Sex
         {
-            // This defaults to 1 when the response gives no sex value.
+            // This defaults to 0, unknown, when the response gives no sex value.
             get { return _sex; }
             set { _sex = value; }
         }

@@ -12,9 +12,9 @@ namespace EF_Connect_Model.Professional.Login
         private string _nickname = string.Empty;
 
         /// <summary>
-        /// Defaults to 1, not 0, so a profile that omits sex reads as 1 rather than unknown.
+        /// Defaults to 0, unknown, when a profile omits sex.
         /// </summary>
-        private int _sex = 1;
+        private int _sex = 0;
 
         private string _province = string.Empty;
 

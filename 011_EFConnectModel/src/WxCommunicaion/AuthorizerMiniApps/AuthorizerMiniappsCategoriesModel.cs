@@ -5,11 +5,10 @@ namespace EF_Connect_Model.WxCommunicaion.AuthorizerMiniApps
     /// </summary>
     public class AuthorizerMiniappsCategoriesModel
     {
-        /// <summary>
-        /// Only private fields exist, with no properties, so a serializer working from public
-        /// properties never fills these. Every instance keeps empty strings.
-        /// </summary>
         private string _first = string.Empty;
         private string _second = string.Empty;
+
+        public string first { get => _first; set => _first = value; }
+        public string second { get => _second; set => _second = value; }
     }
 }
